@@ -1,0 +1,7 @@
+namespace BralaVan.modelo
+{
+    class AccessToken
+    {
+        public string token { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace BralaVan.modelo
+{
+    class Credito
+    {
+        public string balance { get; set; }
+    }
+}

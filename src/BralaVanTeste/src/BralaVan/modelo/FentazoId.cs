@@ -1,0 +1,13 @@
+namespace BralaVan.modelo
+{
+    class FentazoId
+    {
+
+        //FentazoId
+        public int id { get; set; }
+        public string sender { get; set; }
+        public bool pattern { get; set; }
+        public string status { get; set; }
+        public string recordDate { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+namespace BralaVan.modelo
+{
+    class FormacaoMap
+    {
+
+        //II. Formação do Map
+        public string formato { get; set; }
+        public int indice { get; set; }
+
+        public FormacaoMap()
+        {
+
+        }
+
+        public FormacaoMap(string formato, int indice)
+        {
+            this.formato = formato;
+            this.indice = indice;
+        }
+    }
+}
