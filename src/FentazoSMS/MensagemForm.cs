@@ -1,10 +1,10 @@
 using CircularProgressBar;
-using Microsoft.VisualStudio.Tools.Applications.Runtime;
 using BralaVan.constante;
 using BralaVan.modelo;
 using BralaVan.servico;
 using BralaVan.util;
 using System;
+using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -168,7 +168,7 @@ namespace BralaVan
             {
 
                 Pagina<FentazoId> pagina = new Pagina<FentazoId>();
-                string json = requisicaoHttpUtil.executarRequisicaoGet("http://203.0.113.10:8080/mimosms/v1/sender-id/list-all"
+                string json = requisicaoHttpUtil.executarRequisicaoGet(Properties.Settings.Default.enderecoDoServidor + "sender-id/list-all"
                     + "?token=" + Ribbon.TOKEN + "&paginate=false");
 
                 pagina = (Pagina<FentazoId>)jsonUtil.toObject(json, pagina.GetType());
@@ -226,7 +226,7 @@ namespace BralaVan
             comboDestinatarios.SelectedIndex = -1;
             comboDestinatarios.Items.Clear();
 
-            string[] nomesDasColunas = mensagemService.carregarNomesDasColunas();
+            List<string> nomesDasColunas = mensagemService.carregarNomesDasColunas();
 
             foreach (string nomeDaColunaParaOsDestinatarios in nomesDasColunas)
             {

@@ -44,14 +44,14 @@ namespace BralaVan.util
         {
             ImageConverter imageConverter = new ImageConverter();
             iTextSharp.text.Image imagem = iTextSharp.text.Image.GetInstance((byte[])imageConverter.ConvertTo(Properties.Resources.header_fentazo, typeof(byte[])));
-            imagem.ScaleToFit(new Rectangle(0, 0, 490, 100));
+            imagem.ScaleToFit(490, 100);
             return imagem;
         }
         public override void OnEndPage(PdfWriter writer, Document document)
         {
             base.OnEndPage(writer, document);
-            Font text = new Font(Font.FontFamily.HELVETICA, 8, Font.NORMAL, BaseColor.BLACK);
-            Font BoldText = new Font(Font.FontFamily.HELVETICA, 8, Font.BOLD, BaseColor.BLACK);
+            Font text = new Font(Font.HELVETICA, 8, Font.NORMAL, BaseColor.Black);
+            Font BoldText = new Font(Font.HELVETICA, 8, Font.BOLD, BaseColor.Black);
 
             PdfPTable footerTbl = new PdfPTable(3);
             PdfPCell logoCell = new PdfPCell(CarregarImagemDeCabecalho());

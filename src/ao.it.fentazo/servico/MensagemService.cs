@@ -193,7 +193,7 @@ namespace BralaVan.servico
                         mensagemPost.schedule = estaAgendada ? dateTime.ToString("yyyyMMddHHmm") : "";
 
                         String data = jsonUtil.toJson(mensagemPost);
-                        String resultado = requisicaoHttpUtil.executarRequisicaoPost("http://203.0.113.10:8080/mimosms/v1/message/send?token=" + Ribbon.TOKEN, data);
+                        String resultado = requisicaoHttpUtil.executarRequisicaoPost(Properties.Settings.Default.enderecoDoServidor + "message/send?token=" + Ribbon.TOKEN, data);
                         if (requisicaoHttpUtil.sucesso)
                         {                          
                             mensagemForm.limparTelaComDelegate();
@@ -234,7 +234,7 @@ namespace BralaVan.servico
         {
             try
             {
-                StringBuilder sb = new StringBuilder("http://203.0.113.10:8080/mimosms/v1/message/send?token=")
+                StringBuilder sb = new StringBuilder(Properties.Settings.Default.enderecoDoServidor + "message/send?token=")
                     .Append(Ribbon.TOKEN).Append("&sender=").Append(fentazoId)
                     .Append("&recipients=").Append(telemovel)
                     .Append("&text=").Append(System.Web.HttpUtility.UrlEncode(texto, Encoding.UTF8))

@@ -218,6 +218,13 @@ namespace BralaVan
         private System.Windows.Forms.ImageList imageList2;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup groupAcerca;
         internal Microsoft.Office.Tools.Ribbon.RibbonGroup GrupoTerminarSessao;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnLogin;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton janelaMensagem;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnHistoricoMensagens;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnRequisitar;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton btnCarregarSms;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton button1;
+        internal Microsoft.Office.Tools.Ribbon.RibbonButton button2;
     }
 
     partial class ThisRibbonCollection

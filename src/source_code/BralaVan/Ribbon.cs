@@ -65,7 +65,7 @@ namespace BralaVan
                 string tokenGuardado = FicheiroUtil.lerConteudoDoFicheiro();
                 if (tokenGuardado != null)
                 {
-                    bool existe = requisicaoHttpUtil.executarRequisicaoGet("http://203.0.113.10:8080/mimosms/v1/user/exist?token=" + tokenGuardado).Contains("true");
+                    bool existe = requisicaoHttpUtil.executarRequisicaoGet(Settings.Default.enderecoDoServidor + "user/exist?token=" + tokenGuardado).Contains("true");
                     tornarPaineisVisiveisExceptoLogin(existe);
 
                     if (existe)
@@ -118,7 +118,7 @@ namespace BralaVan
 
         private void buscarDadosDoUtilizador()
         {
-            string conteudoRespostaJson = requisicaoHttpUtil.executarRequisicaoGet("http://203.0.113.10:8080/mimosms/v1/user/list-one?token=" + TOKEN);
+            string conteudoRespostaJson = requisicaoHttpUtil.executarRequisicaoGet(Settings.Default.enderecoDoServidor + "user/list-one?token=" + TOKEN);
 
             if (requisicaoHttpUtil.sucesso)
             {
@@ -166,7 +166,7 @@ namespace BralaVan
 
         public void consultarCreditos()
         {
-            string conteudoRespostaJson = requisicaoHttpUtil.executarRequisicaoGet("http://203.0.113.10:8080/mimosms/v1/credit?token=" + TOKEN);
+            string conteudoRespostaJson = requisicaoHttpUtil.executarRequisicaoGet(Settings.Default.enderecoDoServidor + "credit?token=" + TOKEN);
 
             if (requisicaoHttpUtil.sucesso)
             {
@@ -188,7 +188,7 @@ namespace BralaVan
 
         private void button2_Click(object sender, RibbonControlEventArgs e)
         {
-            string conteudoRespostaJson = requisicaoHttpUtil.executarRequisicaoGet("http://203.0.113.10:8080/mimosms/v1/user/logout?token=" + TOKEN);
+            string conteudoRespostaJson = requisicaoHttpUtil.executarRequisicaoGet(Settings.Default.enderecoDoServidor + "user/logout?token=" + TOKEN);
 
             if (requisicaoHttpUtil.sucesso)
             {

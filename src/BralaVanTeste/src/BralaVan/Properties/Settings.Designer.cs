@@ -48,5 +48,14 @@ namespace BralaVan.Properties {
                 this["meusCreditos"] = value;
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://203.0.113.10:8080/mimosms/v1/")]
+        public string enderecoDoServidor {
+            get {
+                return ((string)(this["enderecoDoServidor"]));
+            }
+        }
     }
 }
