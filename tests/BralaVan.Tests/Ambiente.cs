@@ -105,6 +105,7 @@ namespace BralaVan.Tests
     public class Utilizador
     {
         private readonly List<Tuple<Func<Form, bool>, Action<Form>>> passos = new List<Tuple<Func<Form, bool>, Action<Form>>>();
+        private readonly HashSet<Form> respondidas = new HashSet<Form>();
         public readonly List<string> Mensagens = new List<string>();
 
         public Utilizador Em<T>(Action<T> acao, Func<T, bool> quando = null) where T : Form
@@ -115,7 +116,7 @@ namespace BralaVan.Tests
 
         public Utilizador Responder(string botao = "OK")
         {
-            passos.Add(Tuple.Create<Func<Form, bool>, Action<Form>>(j => j.GetType().Name == "MessageBoxForm", j =>
+            passos.Add(Tuple.Create<Func<Form, bool>, Action<Form>>(j => j.GetType().Name == "MessageBoxForm" && respondidas.Add(j), j =>
             {
                 Mensagens.Add((string)j.GetType().GetField("msgbox_text", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(j));
                 j.Controls.OfType<Button>().Single(b => b.Text == botao).PerformClick();
@@ -132,6 +133,7 @@ namespace BralaVan.Tests
         public Utilizador Conduzir(System.Action abrir)
         {
             string falha = null;
+            List<IAsyncResult> feitos = new List<IAsyncResult>();
             Thread condutor = new Thread(() =>
             {
                 foreach (var passo in passos)
@@ -148,8 +150,9 @@ namespace BralaVan.Tests
                         Form topo = Topo();
                         if (topo != null && (bool)topo.Invoke(new Func<bool>(() => passo.Item1(topo)))) janela = topo;
                     }
-                    janela.BeginInvoke(new System.Action(() => passo.Item2(janela)));
+                    feitos.Add(janela.BeginInvoke(new System.Action(() => passo.Item2(janela))));
                 }
+                falha = feitos.All(feito => feito.AsyncWaitHandle.WaitOne(20000)) ? null : "um passo não terminou";
             }) { IsBackground = true };
             condutor.Start();
             abrir();
