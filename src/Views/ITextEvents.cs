@@ -101,7 +101,7 @@ namespace BralaVan.util
             footerTemplate.BeginText();
             footerTemplate.SetFontAndSize(bf, 8);
             footerTemplate.SetTextMatrix(0, 0);
-            footerTemplate.ShowText((writer.PageNumber).ToString());
+            footerTemplate.ShowText((writer.PageNumber - 1).ToString());
             footerTemplate.EndText();
         }
 
