@@ -44,6 +44,9 @@ namespace Excel
             }
             MostrarFolha();
             MostrarFaixa();
+            // Mono deixa por vezes a janela desactivada quando uma caixa de mensagem de outra thread fecha.
+            Timer reactivar = new Timer { Interval = 500, Enabled = true };
+            reactivar.Tick += (s, e) => { if (!Enabled && !System.Windows.Forms.Application.OpenForms.Cast<Form>().Any(f => f != this && f.Visible)) Enabled = true; };
         }
 
         protected override void OnLoad(EventArgs e)
@@ -76,8 +79,9 @@ namespace Excel
                 FlowLayoutPanel grupos = new FlowLayoutPanel { Dock = DockStyle.Fill };
                 foreach (RibbonGroup grupo in tab.Groups.Where(g => g.Visible))
                 {
-                    GroupBox caixa = new GroupBox { Text = grupo.Label, Height = 70, AutoSize = true };
-                    FlowLayoutPanel botoes = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoSize = true };
+                    GroupBox caixa = new GroupBox { Text = grupo.Label, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink,
+                        MinimumSize = new Size(TextRenderer.MeasureText(grupo.Label, Font).Width + 16, 0) };
+                    FlowLayoutPanel botoes = new FlowLayoutPanel { Location = new Point(3, 16), AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink };
                     foreach (RibbonButton botao in grupo.Items.OfType<RibbonButton>().Where(b => b.Visible))
                     {
                         Button controlo = new Button { Text = botao.Label, Name = botao.Name, Image = botao.ShowImage ? botao.Image : null,

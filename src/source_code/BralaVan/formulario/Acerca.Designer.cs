@@ -56,19 +56,17 @@ namespace BralaVan.formulario
             this.labelDescricao.Name = "labelDescricao";
             this.labelDescricao.TabIndex = 3;
             this.labelDescricao.AutoSize = true;
-            this.labelDescricao.Text = "Envio de SMS pelo Mimo SMS para os números de uma coluna do Excel.";
+            this.labelDescricao.Text = "Envio de SMS a partir do Excel, pelo Mimo SMS.";
             // 
             // botaoFechar
             // 
             this.botaoFechar.Location = new System.Drawing.Point(120, 185);
             this.botaoFechar.Name = "botaoFechar";
-            this.botaoFechar.Size = new System.Drawing.Size(100, 30);
+            this.botaoFechar.Size = new System.Drawing.Size(100, 24);
             this.botaoFechar.TabIndex = 4;
-            this.botaoFechar.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
-            this.botaoFechar.ForeColor = System.Drawing.Color.White;
             this.botaoFechar.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.botaoFechar.Text = "OK";
-            this.botaoFechar.UseVisualStyleBackColor = false;
+            this.botaoFechar.UseVisualStyleBackColor = true;
             // 
             // Acerca
             // 
