@@ -124,6 +124,19 @@ namespace BralaVan.Tests
             return this;
         }
 
+        // Preenche as caixas de texto e clica no botão.
+        public static Action<Form> Submeter(string botao, params string[] camposEValores)
+        {
+            return janela =>
+            {
+                for (int i = 0; i < camposEValores.Length; i += 2)
+                {
+                    Ambiente.Controlo<TextBox>(janela, camposEValores[i]).Text = camposEValores[i + 1];
+                }
+                Clicar(janela, botao);
+            };
+        }
+
         public static void Clicar(Form janela, string botao)
         {
             Ambiente.Controlo<Button>(janela, botao).PerformClick();

@@ -8,18 +8,6 @@ namespace BralaVan.Tests
 {
     public class ContaTests
     {
-        private static Action<Form> Submeter(string botao, params string[] camposEValores)
-        {
-            return janela =>
-            {
-                for (int i = 0; i < camposEValores.Length; i += 2)
-                {
-                    Ambiente.Controlo<TextBox>(janela, camposEValores[i]).Text = camposEValores[i + 1];
-                }
-                Utilizador.Clicar(janela, botao);
-            };
-        }
-
         [Fact]
         public void OSenderIdRequisitadoFicaGuardadoEOutroIgualERecusado()
         {
@@ -28,11 +16,11 @@ namespace BralaVan.Tests
             string nome = "LOJA" + DateTime.Now.Ticks % 10000;
 
             Utilizador pessoa = new Utilizador()
-                .Em<FentazoIdForm>(Submeter("botaoRequisitar", "txtSenderId", nome, "txtMotivo", "")).Responder()
-                .Em<FentazoIdForm>(Submeter("botaoRequisitar", "txtMotivo", "Avisos aos clientes")).Responder()
+                .Em<FentazoIdForm>(Utilizador.Submeter("botaoRequisitar", "txtSenderId", nome, "txtMotivo", "")).Responder()
+                .Em<FentazoIdForm>(Utilizador.Submeter("botaoRequisitar", "txtMotivo", "Avisos aos clientes")).Responder()
                 .Conduzir(ambiente.Ribbon.btnRequisitar.PerformClick);
             Utilizador outra = new Utilizador()
-                .Em<FentazoIdForm>(Submeter("botaoRequisitar", "txtSenderId", nome.ToLower(), "txtMotivo", "Outra loja")).Responder()
+                .Em<FentazoIdForm>(Utilizador.Submeter("botaoRequisitar", "txtSenderId", nome.ToLower(), "txtMotivo", "Outra loja")).Responder()
                 .Em<FentazoIdForm>(janela => janela.Close())
                 .Conduzir(new Ambiente(Ambiente.Entrar(Ambiente.NovaConta())).Ribbon.btnRequisitar.PerformClick);
 
@@ -51,12 +39,12 @@ namespace BralaVan.Tests
             Ambiente.Servidor.AdicionarVoucher(codigo + "-expirado", 500, DateTime.Now.AddDays(-1));
 
             Utilizador pessoa = new Utilizador()
-                .Em<CreditoForm>(Submeter("botaoCarregar", "txtCodigo", "NAO-EXISTE")).Responder()
-                .Em<CreditoForm>(Submeter("botaoCarregar", "txtCodigo", codigo + "-expirado")).Responder()
-                .Em<CreditoForm>(Submeter("botaoCarregar", "txtCodigo", codigo)).Responder()
+                .Em<CreditoForm>(Utilizador.Submeter("botaoCarregar", "txtCodigo", "NAO-EXISTE")).Responder()
+                .Em<CreditoForm>(Utilizador.Submeter("botaoCarregar", "txtCodigo", codigo + "-expirado")).Responder()
+                .Em<CreditoForm>(Utilizador.Submeter("botaoCarregar", "txtCodigo", codigo)).Responder()
                 .Conduzir(ambiente.Ribbon.btnCarregarSms.PerformClick);
             Assert.Equal("500 SMS", Settings.Default.meusCreditos);
-            Utilizador outraVez = new Utilizador().Em<CreditoForm>(Submeter("botaoCarregar", "txtCodigo", codigo)).Responder()
+            Utilizador outraVez = new Utilizador().Em<CreditoForm>(Utilizador.Submeter("botaoCarregar", "txtCodigo", codigo)).Responder()
                 .Em<CreditoForm>(janela => janela.Close()).Conduzir(ambiente.Ribbon.btnCarregarSms.PerformClick);
 
             Assert.Equal(new[] { "Código da recarga inválido", "O código da recarga expirou", "Carregamento efectuado com sucesso.\nForam adicionados 500 SMS à sua conta." },

@@ -15,11 +15,7 @@ namespace BralaVan.Tests
             return janela =>
             {
                 Ambiente.Controlo<TabControl>(janela, "abas").SelectedTab = Ambiente.Controlo<TabPage>(janela, aba);
-                for (int i = 0; i < camposEValores.Length; i += 2)
-                {
-                    Ambiente.Controlo<TextBox>(janela, camposEValores[i]).Text = camposEValores[i + 1];
-                }
-                Utilizador.Clicar(janela, botao);
+                Utilizador.Submeter(botao, camposEValores)(janela);
             };
         }
 
