@@ -15,6 +15,7 @@ namespace Excel
     {
         private readonly Worksheet folha;
         private readonly IList<RibbonBase> ribbons;
+        private Range usada;
         private readonly TabControl faixa = new TabControl { Dock = DockStyle.Top, Height = 110 };
         private readonly DataGridView grelha = new DataGridView { Dock = DockStyle.Fill, VirtualMode = true, ReadOnly = true, AllowUserToAddRows = false };
 
@@ -35,8 +36,8 @@ namespace Excel
             Size = new Size(900, 600);
             Controls.Add(grelha);
             Controls.Add(faixa);
-            grelha.CellValueNeeded += (s, e) => e.Value = folha.UsedRange[e.RowIndex + 1, e.ColumnIndex + 1].Text;
-            grelha.CellFormatting += (s, e) => e.CellStyle.ForeColor = ColorTranslator.FromOle(Convert.ToInt32(folha.UsedRange[e.RowIndex + 1, e.ColumnIndex + 1].Font.Color));
+            grelha.CellValueNeeded += (s, e) => e.Value = usada[e.RowIndex + 1, e.ColumnIndex + 1].Text;
+            grelha.CellFormatting += (s, e) => e.CellStyle.ForeColor = ColorTranslator.FromOle(Convert.ToInt32(usada[e.RowIndex + 1, e.ColumnIndex + 1].Font.Color));
             folha.Changed += (s, e) => BeginInvoke(new Action(MostrarFolha));
             foreach (RibbonBase ribbon in ribbons)
             {
@@ -61,12 +62,13 @@ namespace Excel
 
         private void MostrarFolha()
         {
-            grelha.ColumnCount = folha.ColumnCount;
-            for (int coluna = 0; coluna < folha.ColumnCount; coluna++)
+            usada = folha.UsedRange;
+            grelha.ColumnCount = usada.Columns.Count;
+            for (int coluna = 0; coluna < grelha.ColumnCount; coluna++)
             {
                 grelha.Columns[coluna].HeaderText = Range.NomeDaColuna(coluna + 1);
             }
-            grelha.RowCount = folha.RowCount;
+            grelha.RowCount = usada.Rows.Count;
             grelha.Invalidate();
         }
 
