@@ -359,7 +359,7 @@ namespace BralaVan
 
         public class MensagemValidator
         {
-            private static String CARACTERES_ESPECIAIS = "^[a-zA-Z0-9 ;:!,-_<>='~àÉéèùìòÇÖÑÄÜàäèéñöÉüÅÆ¤€¡Øæø¿ßΦΠΣΩΨΓΘΔ%#\"@£§$&/\n\\?\\.\\*\\+\\\\(\\)\\{\\}\\^\\|\\[\\]]+$";
+            private static String CARACTERES_ESPECIAIS = "^[a-zA-Z0-9 ;:!,-_<>='~àÉéèùìòÇÖÑÄÜàäèéñöÉüÅÆ¤€¡Øæø¿ßΦΠΣΩΨΓΘΔ%#\"@£§$&/\n\r\\?\\.\\*\\+\\\\(\\)\\{\\}\\^\\|\\[\\]]+$";
             private static String CARACTERES_UNICODE = CARACTERES_ESPECIAIS;
             public static int TAMANHO_MAXIMO_DA_MENSAGEM_COM_CARACTERE_ESPECIAL = 670;
             public static int TAMANHO_MAXIMO_DA_MENSAGEM_SEM_CARACTERE_ESPECIAL = 1530;

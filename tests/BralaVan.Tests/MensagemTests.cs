@@ -67,14 +67,19 @@ namespace BralaVan.Tests
         }
 
         [Fact]
-        public void SemCreditosOEnvioERecusadoENadaFicaRegistado()
+        public void OEnvioRecusadoPeloGatewayNaoEDadoComoFeitoENadaFicaRegistado()
         {
-            Ambiente ambiente = Abrir(0);
+            Ambiente ambiente = Abrir(0, "923456789,Ana");
 
+            // Recusas do gateway: sem créditos, um texto Unicode com mais de 670 caracteres, um envio personalizado sem créditos.
             Utilizador pessoa = new Utilizador().Em(Escrever(0, "Olá")).Responder("Yes").Responder()
+                .Em(Escrever(0, new string('a', 700) + "`")).Responder("Yes").Responder()
+                .Em(Escrever(0, "Olá ##B##", true)).Responder("Yes").Responder()
                 .Em<MensagemForm>(janela => janela.Close()).Conduzir(ambiente.Ribbon.janelaMensagem.PerformClick);
 
             Assert.Equal("Saldo insuficiente", pessoa.Mensagens[1]);
+            Assert.StartsWith("Excedeu o tamanho máximo de caracteres", pessoa.Mensagens[3]);
+            Assert.Equal("Não foi possível enviar as mensagens", pessoa.Mensagens[5]);
             Assert.Empty(Ambiente.Servidor.Mensagens(utilizador));
         }
 
@@ -98,12 +103,12 @@ namespace BralaVan.Tests
         public void OContadorPassaAOutraParteDepoisDe160OuDe70Caracteres()
         {
             Ambiente ambiente = Abrir(0);
-            string[] contagens = new string[4];
+            string[] contagens = new string[5];
 
             new Utilizador().Em<MensagemForm>(janela =>
             {
                 TextBox texto = Ambiente.Controlo<TextBox>(janela, "txtMensagem");
-                string[] textos = { new string('a', 160), new string('a', 161), new string('á', 70), new string('á', 71) };
+                string[] textos = { new string('a', 160), new string('a', 161), new string('á', 70), new string('á', 71), new string('a', 80) + "\r\n" + new string('a', 78) };
                 for (int i = 0; i < textos.Length; i++)
                 {
                     texto.Text = textos[i];
@@ -112,7 +117,7 @@ namespace BralaVan.Tests
                 janela.Close();
             }).Conduzir(ambiente.Ribbon.janelaMensagem.PerformClick);
 
-            Assert.Equal(new[] { "1/10 SMS", "2/10 SMS", "1/10 SMS", "2/10 SMS" }, contagens);
+            Assert.Equal(new[] { "1/10 SMS", "2/10 SMS", "1/10 SMS", "2/10 SMS", "1/10 SMS" }, contagens);
         }
 
         [Fact]

@@ -113,7 +113,7 @@ namespace BralaVan.servico
                                         }
                                     }
                                     enviarMensagem(fentazoId, telemovel, sb.ToString(), estaAgendada, dateTime);
-                                    contadorDeEnvioDeMensagemPersonalizado++;
+                                    if (requisicaoHttpUtil.sucesso) contadorDeEnvioDeMensagemPersonalizado++;
                                 }
                                 else
                                 {
@@ -240,7 +240,7 @@ namespace BralaVan.servico
                     .Append("&text=").Append(System.Web.HttpUtility.UrlEncode(texto, Encoding.UTF8))
                     .Append(estaAgendada? "&schedule=" + dateTime.ToString("yyyyMMddHHmm") : "");
                 string resultado = requisicaoHttpUtil.executarRequisicaoGet(sb.ToString());
-                totalDeMensagensEnviadas += mensagemForm.getTotalDeMensagem(texto);
+                if (requisicaoHttpUtil.sucesso) totalDeMensagensEnviadas += mensagemForm.getTotalDeMensagem(texto);
             }
             catch (Exception e){}
         }
@@ -320,7 +320,7 @@ namespace BralaVan.servico
                         }
                     }
                     mensagemForm.delegarActualizacao(false);
-                }catch (InvalidCastException ice) {
+                }catch (Exception ice) {
                     validou = false;
                     mensagemForm.delegarActualizacao(false);
                     MensagemUtil.mostrarMensagemDeErro(ice.StackTrace);

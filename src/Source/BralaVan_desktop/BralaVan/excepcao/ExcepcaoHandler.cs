@@ -70,7 +70,7 @@ namespace BralaVan.excepcao
             else if (erro.Contains("no recipients"))
             {
                 return "Informe a coluna dos destinatários da mensagem";
-            }else if (erro.Contains("invalid schedule")|| erro.Contains("Message not sent. Exceeded the maximum allowed"))
+            }else if (erro.Contains("invalid schedule"))
             {
                 return ("A data/Hora do agendamento está inválida.\nA data/hora do agendamento deve ser superior a data/hora actual e não pode exceder de hoje a 7 dias");
             }else if (erro.Contains("Message not sent. Exceeded the maximum allowed"))
