@@ -20,7 +20,7 @@ namespace BralaVan
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.txtMensagem = new System.Windows.Forms.TextBox();
-            this.checkBoxtTags = new System.Windows.Forms.CheckBox();
+            this.checkBoxTags = new System.Windows.Forms.CheckBox();
             this.comboFentazoID = new System.Windows.Forms.ComboBox();
             this.comboDestinatarios = new System.Windows.Forms.ComboBox();
             this.botaoEnviar = new System.Windows.Forms.Button();
@@ -75,17 +75,17 @@ namespace BralaVan
             this.txtMensagem.TabIndex = 5;
             this.txtMensagem.TextChanged += new System.EventHandler(this.txtMensagem_TextChanged);
             // 
-            // checkBoxtTags
+            // checkBoxTags
             // 
-            this.checkBoxtTags.AutoSize = true;
-            this.checkBoxtTags.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
-            this.checkBoxtTags.Location = new System.Drawing.Point(20, 28);
-            this.checkBoxtTags.Name = "checkBoxtTags";
-            this.checkBoxtTags.Size = new System.Drawing.Size(48, 17);
-            this.checkBoxtTags.TabIndex = 3;
-            this.checkBoxtTags.Text = "Tags";
-            this.checkBoxtTags.UseVisualStyleBackColor = true;
-            this.checkBoxtTags.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.checkBoxTags.AutoSize = true;
+            this.checkBoxTags.Font = new System.Drawing.Font("Microsoft Sans Serif", 7F);
+            this.checkBoxTags.Location = new System.Drawing.Point(20, 28);
+            this.checkBoxTags.Name = "checkBoxTags";
+            this.checkBoxTags.Size = new System.Drawing.Size(48, 17);
+            this.checkBoxTags.TabIndex = 3;
+            this.checkBoxTags.Text = "Tags";
+            this.checkBoxTags.UseVisualStyleBackColor = true;
+            this.checkBoxTags.CheckedChanged += new System.EventHandler(this.checkBoxTags_CheckedChanged);
             // 
             // comboFentazoID
             // 
@@ -121,7 +121,7 @@ namespace BralaVan
             this.botaoEnviar.TabIndex = 8;
             this.botaoEnviar.Text = "Enviar";
             this.botaoEnviar.UseVisualStyleBackColor = false;
-            this.botaoEnviar.Click += new System.EventHandler(this.button1_Click);
+            this.botaoEnviar.Click += new System.EventHandler(this.botaoEnviar_Click);
             // 
             // labelTotalDeMensagens
             // 
@@ -199,7 +199,7 @@ namespace BralaVan
             this.groupBox2.Controls.Add(this.checkBoxAgendamento);
             this.groupBox2.Controls.Add(this.txtAgendamento);
             this.groupBox2.Controls.Add(this.txtMensagem);
-            this.groupBox2.Controls.Add(this.checkBoxtTags);
+            this.groupBox2.Controls.Add(this.checkBoxTags);
             this.groupBox2.Controls.Add(this.labelTotalDeMensagens);
             this.groupBox2.Location = new System.Drawing.Point(20, 135);
             this.groupBox2.Name = "groupBox2";
@@ -339,7 +339,7 @@ namespace BralaVan
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.TextBox txtMensagem;
-        private System.Windows.Forms.CheckBox checkBoxtTags;
+        private System.Windows.Forms.CheckBox checkBoxTags;
         private System.Windows.Forms.ComboBox comboFentazoID;
         private System.Windows.Forms.ComboBox comboDestinatarios;
         private System.Windows.Forms.Button botaoEnviar;

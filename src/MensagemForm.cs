@@ -46,7 +46,7 @@ namespace BralaVan
         
          
 
-        private void button1_Click(object sender, EventArgs e)
+        private void botaoEnviar_Click(object sender, EventArgs e)
         {
             EnviarMensagem();
         }
@@ -119,7 +119,7 @@ namespace BralaVan
             mensagemService.enviarMensagem(comboFentazoID.Text, 
                 indiceDaColunaSelecionadaParaOsDestinatarios, 
                 conteudo, 
-                checkBoxtTags.Checked, 
+                checkBoxTags.Checked, 
                 txtAgendamento.Value, 
                 checkBoxAgendamento.Checked);
             
@@ -128,7 +128,7 @@ namespace BralaVan
         public void limparTela()
         {
             setTexto(string.Empty);
-            checkBoxtTags.Checked = false;
+            checkBoxTags.Checked = false;
             labelAlertaTags.Visible = false;
             txtAgendamento.MaxDate = DateTime.Now.AddDays(6);
             txtAgendamento.MinDate = DateTime.Now;
@@ -142,8 +142,8 @@ namespace BralaVan
             txtMensagem.Invoke(new Action(delegate () {
                 txtMensagem.Text = string.Empty;
             }));
-            checkBoxtTags.Invoke(new Action(delegate () {
-                checkBoxtTags.Checked = false;
+            checkBoxTags.Invoke(new Action(delegate () {
+                checkBoxTags.Checked = false;
             }));
 
             labelAlertaTags.Invoke(new Action(delegate () {
@@ -249,7 +249,7 @@ namespace BralaVan
 
             if (!atingiuTamanhoMaximo(mensagem.Trim())) {
 
-                actulaizarContadorDeMensagem(null, labelTotalDeMensagens, mensagem, TAMANHO_MAXIMO);
+                actualizarContadorDeMensagem(null, labelTotalDeMensagens, mensagem, TAMANHO_MAXIMO);
             } else {
             }
     }
@@ -259,7 +259,7 @@ namespace BralaVan
             return TAMANHO_MAXIMO < 0;
     }
 
-            private void actulaizarContadorDeMensagem(Label labelEnviarSmsCaracteresRestantes, Label labelEnviarSmsParte, String texto, int totalCaracteres)
+            private void actualizarContadorDeMensagem(Label labelEnviarSmsCaracteresRestantes, Label labelEnviarSmsParte, String texto, int totalCaracteres)
             {
                 totalCaracteres = MensagemValidator.isBinary(texto) ? MensagemValidator.TAMANHO_MAXIMO_DA_MENSAGEM_COM_CARACTERE_ESPECIAL - texto.Length : MensagemValidator.TAMANHO_MAXIMO_DA_MENSAGEM_SEM_CARACTERE_ESPECIAL - texto.Length;
                 
@@ -284,9 +284,9 @@ namespace BralaVan
                 }
             }
 
-            private void checkBox1_CheckedChanged(object sender, EventArgs e)
+            private void checkBoxTags_CheckedChanged(object sender, EventArgs e)
             {
-                labelAlertaTags.Visible = checkBoxtTags.Checked;
+                labelAlertaTags.Visible = checkBoxTags.Checked;
             }
 
             private void checar_Click(object sender, EventArgs e)
@@ -352,7 +352,7 @@ namespace BralaVan
             
         }
 
-        public string GetColunaSelecionadaParaOsDosDestinatarios()
+        public string GetColunaSelecionadaParaOsDestinatarios()
         {
             return colunaSelecionadaParaOsDestinatarios;
         }

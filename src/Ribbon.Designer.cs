@@ -81,7 +81,7 @@ namespace BralaVan
             this.btnLogin.Label = "Entrar";
             this.btnLogin.Name = "btnLogin";
             this.btnLogin.ShowImage = true;
-            this.btnLogin.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.button1_Click);
+            this.btnLogin.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.btnLogin_Click);
             // 
             // GrupoEnviarSMS
             // 

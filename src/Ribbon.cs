@@ -33,7 +33,7 @@ namespace BralaVan
             inicializarAtributosObrigatorios();
         }
 
-        private void button1_Click(object sender, RibbonControlEventArgs e)
+        private void btnLogin_Click(object sender, RibbonControlEventArgs e)
         {
             PartePublicaForm partePublicaForm = new PartePublicaForm();
             partePublicaForm.setRibbon(this);
@@ -206,8 +206,8 @@ namespace BralaVan
 
         private void btnHistoricoMensagens_Click(object sender, RibbonControlEventArgs e)
         {
-            HistoricoMensagemForm partePublicaForm = new HistoricoMensagemForm();
-            partePublicaForm.ShowDialog();
+            HistoricoMensagemForm historicoMensagemForm = new HistoricoMensagemForm();
+            historicoMensagemForm.ShowDialog();
         }
     }
 }

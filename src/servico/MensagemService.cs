@@ -41,7 +41,7 @@ namespace BralaVan.servico
             Regex regexPalavrasChave = new Regex(@"##\w*##");
             int numMensagens = mensagemForm.getTotalDeMensagem(texto);
             StringBuilder sb = new StringBuilder("Sender Id: ").Append(fentazoId)
-            .Append("\nColuna dos destinatários: ").Append(mensagemForm.GetColunaSelecionadaParaOsDosDestinatarios())
+            .Append("\nColuna dos destinatários: ").Append(mensagemForm.GetColunaSelecionadaParaOsDestinatarios())
             .Append("\n\nMensagem: ").Append(texto)
             .Append("\n\nQuantidade de mensagens: ").Append(numMensagens);
             if (validou)
@@ -79,7 +79,7 @@ namespace BralaVan.servico
         int colunaSelecionadaParaOsDestinatarios, string fentazoId, string texto, bool textoEstaFormatado, DateTime dateTime, bool estaAgendada)
         {
             task = new Thread(delegate () {
-                int linhaInicado = 1 , linhaFinal = range.Rows.Count;
+                int linhaInicial = 1 , linhaFinal = range.Rows.Count;
                 Regex regexPalavrasChave = new Regex(@"##\w*##");
                 if (textoEstaFormatado && regexPalavrasChave.Match(texto).Success)
                 {
@@ -92,7 +92,7 @@ namespace BralaVan.servico
                     {
                         lista.Add(m.Value);
                     }
-                    for (int indice = linhaInicado; indice <= linhaFinal; indice++)
+                    for (int indice = linhaInicial; indice <= linhaFinal; indice++)
                     {
                         try
                         {
@@ -157,7 +157,7 @@ namespace BralaVan.servico
                     contadorDeEnvioDeMensagemPersonalizado = 0;
                     contadorDeEnvioDeMensagemPersonalizadoParaDestinatariosIncorretos = 0;
                     List<string> listaDeMensagens1 = new List<string>();
-                    for (int indice = linhaInicado; indice <= linhaFinal; indice++)
+                    for (int indice = linhaInicial; indice <= linhaFinal; indice++)
                     {
                         try
                         {
@@ -276,7 +276,7 @@ namespace BralaVan.servico
             }
             return ls;
         }
-        private int getPercentegem(int valor, int total)
+        private int getPercentagem(int valor, int total)
         {
             return (valor * 100) / total;
         }
@@ -338,9 +338,9 @@ namespace BralaVan.servico
         }
         public void verificarNumeros(Microsoft.Office.Interop.Excel.Range range, int colunaSelecionadaParaOsDestinatarios, string fentazoId, string texto, bool textoEstaFormatado, DateTime dateTime, bool estaAgendada)
         {
-            int linhaInicado = 1, linhaFinal = range.Rows.Count, colunas = range.Columns.Count;
+            int linhaInicial = 1, linhaFinal = range.Rows.Count, colunas = range.Columns.Count;
             List<string> colunasNomes = new List<string>();
-            for (int indice = linhaInicado; indice <= linhaFinal; indice++)
+            for (int indice = linhaInicial; indice <= linhaFinal; indice++)
             {
                 if (range.Cells[indice, colunaSelecionadaParaOsDestinatarios] != null)
                 {

@@ -24,7 +24,7 @@ namespace BralaVan.Tests
             {
                 Ambiente.Controlo<ComboBox>(janela, "comboDestinatarios").SelectedIndex = coluna;
                 Ambiente.Controlo<TextBox>(janela, "txtMensagem").Text = texto;
-                Ambiente.Controlo<CheckBox>(janela, "checkBoxtTags").Checked = tags;
+                Ambiente.Controlo<CheckBox>(janela, "checkBoxTags").Checked = tags;
                 Utilizador.Clicar(janela, botao);
             };
         }
