@@ -2,7 +2,6 @@ namespace BralaVan.modelo
 {
     class Autenticacao
     {
-        //Autenticacao
         public string username { get; set; }
         public string password { get; set; }
 

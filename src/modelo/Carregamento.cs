@@ -2,7 +2,6 @@ namespace BralaVan.modelo
 {
     class Carregamento
     {
-        //Carregamentos
         public string user { get; set; }
         public string serialNumber { get; set; }
         public string voucher { get; set; }

@@ -5,7 +5,6 @@ namespace BralaVan.modelo
     public class CorpoJson
     {
 
-        //CorpoJson
         public int id { get; set; }
         public string sender { get; set; }
         public string text { get; set; }

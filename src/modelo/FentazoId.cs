@@ -3,7 +3,6 @@ namespace BralaVan.modelo
     class FentazoId
     {
 
-        //FentazoId
         public int id { get; set; }
         public string sender { get; set; }
         public bool pattern { get; set; }

@@ -3,7 +3,6 @@ namespace BralaVan.modelo
     class FormacaoMap
     {
 
-        //II. Formação do Map
         public string formato { get; set; }
         public int indice { get; set; }
 

@@ -2,7 +2,6 @@ namespace BralaVan.modelo
 {
     class Links
     {
-        //IX. Links
         public string senderIds { get; set; }
         public string groups { get; set; }
         public string contacts { get; set; }

@@ -4,7 +4,6 @@ namespace BralaVan.modelo
 {
    class Mensagem
     {
-        // Mensagem
 
         //id do utilizador de quem a mensagem foi enviada
         public string user { get; set; }

@@ -5,7 +5,6 @@ namespace BralaVan.modelo
     class Pagina<T>
     {
 
-        // Pagina
         public string user { get; set; }
         public List<T> content { get; set; }
         public Paginacao pagination { get; set; }

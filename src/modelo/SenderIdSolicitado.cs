@@ -2,7 +2,6 @@ namespace BralaVan.modelo
 {
     class SenderIdSolicitado
     {
-        //SenderId solicitado
         public string user { get; set; }
         public int id { get; set; }
         public string sender { get; set; }
