@@ -13,7 +13,7 @@ namespace BralaVan
 {
     public partial class MensagemForm : Form
     {
-        BralaVan.util.RequisicaoHttpUtil enviarMensagem = new RequisicaoHttpUtil();
+        RequisicaoHttpUtil enviarMensagem = new RequisicaoHttpUtil();
 
         JsonUtil jsonUtil;
         RequisicaoHttpUtil requisicaoHttpUtil;
@@ -167,19 +167,18 @@ namespace BralaVan
             try
             {
 
-                Pagina<FentazoId> pagina = new Pagina<FentazoId>();
                 string json = requisicaoHttpUtil.executarRequisicaoGet(Properties.Settings.Default.enderecoDoServidor + "sender-id/list-all"
                     + "?token=" + Ribbon.TOKEN + "&paginate=false");
 
-                pagina = (Pagina<FentazoId>)jsonUtil.toObject(json, pagina.GetType());
+                Pagina<FentazoId> pagina = (Pagina<FentazoId>)jsonUtil.toObject(json, typeof(Pagina<FentazoId>));
                 comboFentazoID.Items.Clear();
                 FentazoId defaultSenderId = null;
-                foreach (FentazoId me in pagina.content)
+                foreach (FentazoId fentazoId in pagina.content)
                 {
-                    comboFentazoID.Items.Add(me.sender);
-                    if (me.pattern)
+                    comboFentazoID.Items.Add(fentazoId.sender);
+                    if (fentazoId.pattern)
                     {
-                        defaultSenderId = me;
+                        defaultSenderId = fentazoId;
                     }
                 }
 
@@ -269,9 +268,8 @@ namespace BralaVan
                     getTotalDeMensagem(texto) + "/10 SMS";
             }
 
-            public int getTotalDeMensagem(string mensagem)
+            public int getTotalDeMensagem(string texto)
             {
-                String texto = mensagem;
                 if (MensagemValidator.isBinary(texto))
                 {
                     txtMensagem.MaxLength = MensagemValidator.TAMANHO_MAXIMO_DA_MENSAGEM_COM_CARACTERE_ESPECIAL;

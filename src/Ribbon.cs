@@ -122,11 +122,9 @@ namespace BralaVan
 
             if (requisicaoHttpUtil.sucesso)
             {
-                Utilizador utilizador = new Utilizador();
-                utilizador = (Utilizador)jsonUtil.toObject(conteudoRespostaJson, utilizador.GetType());
+                Utilizador utilizador = (Utilizador)jsonUtil.toObject(conteudoRespostaJson, typeof(Utilizador));
 
                 Settings.Default.nomeDoUtilizador = utilizador.name;
-                Settings.Default.Save();
                 Settings.Default.Save();
 
                 salvarCreditosNoFicheiroDePropriedades(utilizador.credits.Replace("Unlimited", "Pós-pago"));
@@ -170,8 +168,7 @@ namespace BralaVan
 
             if (requisicaoHttpUtil.sucesso)
             {
-                Credito credito = new Credito();
-                credito = (Credito)jsonUtil.toObject(conteudoRespostaJson, credito.GetType());
+                Credito credito = (Credito)jsonUtil.toObject(conteudoRespostaJson, typeof(Credito));
 
                 salvarCreditosNoFicheiroDePropriedades(credito.balance.Replace("Unlimited", "Pós-pago"));
             }

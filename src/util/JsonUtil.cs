@@ -11,13 +11,11 @@ namespace BralaVan.util
         }
         public string toJson(object objectToParser)
         {
-            string retorno = javaScriptSerializer.Serialize(objectToParser);
-            return retorno;
+            return javaScriptSerializer.Serialize(objectToParser);
         }
         public object toObject(string json, Type classe)
         {
-            object objectParser = javaScriptSerializer.Deserialize(json, classe);
-            return (objectParser);
+            return javaScriptSerializer.Deserialize(json, classe);
         }
     }
 }
